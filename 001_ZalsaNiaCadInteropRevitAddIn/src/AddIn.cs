@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using ZalsaNia.Kernel.SX;
 using ZalsaNia.Kernel.SX.Extensibility;
 using ZalsaNia.Kernel.TX.AddIns;
-using ZalsaNia.Kernel.TX.Properties;
-using ZalsaNia.Kernel.TX.Settings;
 using ZalsaNia.Cad.Interop.Kernel.TX.Tools;
 using ZalsaNia.Cad.Interop.Revit.UI;
 
