@@ -5,12 +5,12 @@ namespace ZalsaNia.Planner.Deployment.Kernel.ZalsaNiaV6
     public class ZalsaNiaAPI
     {
         private object zalsaNiaAPIObject;
-        private Type zalsaniaAPIType;
+        private Type zalsaNiaAPIType;
 
         public ZalsaNiaAPI()
         {
             this.zalsaNiaAPIObject = null;
-            this.zalsaniaAPIType = null;
+            this.zalsaNiaAPIType = null;
 
         }
 
@@ -24,12 +24,12 @@ namespace ZalsaNia.Planner.Deployment.Kernel.ZalsaNiaV6
             {
                 // Type.GetTypeFromProgID returns null when the ProgID is not registered, and the
                 // CreateInstance call then throws into the catch below.
-                zalsaniaAPIType = Type.GetTypeFromProgID("ZalsaNia.Application");
-                zalsaNiaAPIObject = Activator.CreateInstance(zalsaniaAPIType);
+                zalsaNiaAPIType = Type.GetTypeFromProgID("ZalsaNia.Application");
+                zalsaNiaAPIObject = Activator.CreateInstance(zalsaNiaAPIType);
 
                 // inVisible is sent unchanged as the Visible property, so true shows the
                 // application and false hides it.
-                zalsaniaAPIType.InvokeMember("Visible", System.Reflection.BindingFlags.SetProperty, null, this.zalsaNiaAPIObject, new object[] { inVisible });
+                zalsaNiaAPIType.InvokeMember("Visible", System.Reflection.BindingFlags.SetProperty, null, this.zalsaNiaAPIObject, new object[] { inVisible });
 
                 return true;
 
@@ -47,12 +47,12 @@ namespace ZalsaNia.Planner.Deployment.Kernel.ZalsaNiaV6
 
         public void PushString(string inValue)
         {
-            this.zalsaniaAPIType.InvokeMember("PushStringOnStack", System.Reflection.BindingFlags.InvokeMethod, null, zalsaNiaAPIObject, new object[] { inValue });
+            this.zalsaNiaAPIType.InvokeMember("PushStringOnStack", System.Reflection.BindingFlags.InvokeMethod, null, zalsaNiaAPIObject, new object[] { inValue });
 
         }
         public void PushInteger(int inValue)
         {
-            this.zalsaniaAPIType.InvokeMember("PushIntegerOnStack", System.Reflection.BindingFlags.InvokeMethod, null, this.zalsaNiaAPIObject, new object[] { inValue });
+            this.zalsaNiaAPIType.InvokeMember("PushIntegerOnStack", System.Reflection.BindingFlags.InvokeMethod, null, this.zalsaNiaAPIObject, new object[] { inValue });
 
         }
         /// <summary>
@@ -60,19 +60,19 @@ namespace ZalsaNia.Planner.Deployment.Kernel.ZalsaNiaV6
         /// </summary>
         public void ExecuteMacroKeepStack(string inLipPath)
         {
-            this.zalsaniaAPIType.InvokeMember("ExecuteMacroKeepStack", System.Reflection.BindingFlags.InvokeMethod, null, this.zalsaNiaAPIObject, new object[] { inLipPath });
+            this.zalsaNiaAPIType.InvokeMember("ExecuteMacroKeepStack", System.Reflection.BindingFlags.InvokeMethod, null, this.zalsaNiaAPIObject, new object[] { inLipPath });
 
         }
 
         public string PopString()
         {
             // A null result from the application makes ToString throw NullReferenceException.
-            return this.zalsaniaAPIType.InvokeMember("GetStringFromStack", System.Reflection.BindingFlags.InvokeMethod, null, this.zalsaNiaAPIObject, null).ToString();
+            return this.zalsaNiaAPIType.InvokeMember("GetStringFromStack", System.Reflection.BindingFlags.InvokeMethod, null, this.zalsaNiaAPIObject, null).ToString();
         }
 
         public int PopInteger()
         {
-            return Convert.ToInt32(this.zalsaniaAPIType.InvokeMember("GetIntegerFromStack", System.Reflection.BindingFlags.InvokeMethod, null, this.zalsaNiaAPIObject, null));
+            return Convert.ToInt32(this.zalsaNiaAPIType.InvokeMember("GetIntegerFromStack", System.Reflection.BindingFlags.InvokeMethod, null, this.zalsaNiaAPIObject, null));
         }
     }
 }
