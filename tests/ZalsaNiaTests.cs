@@ -11,7 +11,7 @@ using ZalsaNia.Planner.Deployment.Kernel.ZalsaNiaV6;
 /// <summary>
 /// One class, so that its modal windows and the host's static settings are never used at once.
 /// </summary>
-public class JobTests
+public class ZalsaNiaTests
 {
     class OtherImporter : ZalsaNia.Kernel.TX.Documents.IDocumentImporter
     {
